@@ -1,6 +1,5 @@
 using System.Data;
 using Telvovio.General;
-using Telvovio.Iszr.Interface;
 using Telvovio.SzrRuian.Interface;
 
 // The host's part: creates the server classes through their attribute, loads the CSV named by the argument and logs the batch.
@@ -11,15 +10,5 @@ ActivatedObjectAttribute.Create<IGSzrlaru>().Uloz(new GString { Value = DateTime
 Console.WriteLine($"Načteno: {pocet}, celkem: {ruian.GetPocetAdres().Value}, aktualizace: {ruian.GetDatAkt().Value}");
 foreach (DataRow r in ruian.SeznamVsechAdresX().Rows)
 {
-    Console.WriteLine(r[0] + ": " + ruian.GetAdresaType2(new AdresaPolozkovaType
-    {
-        ObecNazev = (string)r["obec_nazev"], CastObceNazev = (string)r["cast_obce_nazev"], UliceNazev = (string)r["ulice_nazev"],
-        Psc = Cislo(r["posta_kod"]), TypCisDomKod = (short?)Cislo(r["typ_cis_dom_kod"]), CisloDomovni = Cislo(r["cislo_domovni"]),
-        CisloOrientacni = Cislo(r["cislo_orientacni"]), CisloOrientacniPismeno = (string)r["cislo_or_pismeno"]
-    }).AdresaTextem);
-}
-
-static int? Cislo(object hodnota)
-{
-    return hodnota is long cislo ? (int)cislo : null;
+    Console.WriteLine($"{r["adresni_misto_kod"]}: {r["obec_nazev"]}, {r["cast_obce_nazev"]}, {r["ulice_nazev"]} {r["cislo_domovni"]}");
 }

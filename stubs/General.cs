@@ -4,21 +4,16 @@ using System.Reflection;
 
 namespace Telvovio.General
 {
-    public class ActivatedObjectAttribute : Attribute
+    public class ActivatedObjectAttribute(string typeName) : Attribute
     {
-        readonly string typeName;
-
-        public ActivatedObjectAttribute(string typeName)
-        {
-            this.typeName = typeName;
-        }
+        public string TypeName = typeName;
 
         /// <summary>
         /// Creates the server class that T's attribute names, from T's assembly.
         /// </summary>
         public static T Create<T>()
         {
-            return (T)Activator.CreateInstance(typeof(T).Assembly.GetType(typeof(T).GetCustomAttribute<ActivatedObjectAttribute>().typeName, true));
+            return (T)Activator.CreateInstance(typeof(T).Assembly.GetType(typeof(T).GetCustomAttribute<ActivatedObjectAttribute>().TypeName, true));
         }
     }
 

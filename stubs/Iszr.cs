@@ -48,6 +48,11 @@ namespace Telvovio.Iszr.Interface
         /// </summary>
         public static List<AdresaPolozkovaType> Adresy = new List<AdresaPolozkovaType>();
 
+        /// <summary>
+        /// The lines of the change file, in the address point CSV format, that each request has ready.
+        /// </summary>
+        public static Dictionary<string, string[]> Zmeny = new Dictionary<string, string[]>();
+
         public IszrService(ISZRConfiguration config)
         {
             if (string.IsNullOrEmpty(config?.Url))
@@ -66,6 +71,21 @@ namespace Telvovio.Iszr.Interface
                 Adresa = Adresy.Where(a => (q.AdresniMistoKod ?? a.AdresniMistoKod) == a.AdresniMistoKod && (q.ObecNazev ?? a.ObecNazev) == a.ObecNazev
                     && (q.UliceNazev ?? a.UliceNazev) == a.UliceNazev && (q.CisloDomovni ?? a.CisloDomovni) == a.CisloDomovni).ToArray()
             };
+        }
+
+        public string[] RuianVyzvednoutZmeny(string zadostId)
+        {
+            return Zmeny.TryGetValue(zadostId, out string[] radky) ? radky : throw new KeyNotFoundException($"Žádost {zadostId} není známa.");
+        }
+
+        public string[] CtiOkresy()
+        {
+            return Adresy.Select(a => a.OkresKod + ";" + a.OkresNazev).Distinct().Order().ToArray();
+        }
+
+        public string[] CtiObce()
+        {
+            return Adresy.Select(a => a.ObecKod + ";" + a.ObecNazev).Distinct().Order().ToArray();
         }
     }
 }

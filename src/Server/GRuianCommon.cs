@@ -28,10 +28,9 @@ namespace Telvovio.SzrRuian.Server
                 return false;
             }
             SzrDb.Uloz("szrsadr", "adresni_misto_kod, okres_kod, obec_kod, cast_obce_kod, ulice_kod, posta_kod, staveb_objekt_kod, typ_cis_dom_kod, cislo_domovni, "
-                + "cislo_orientacni, cislo_or_pismeno, obec_nazev, ulice_nazev, cast_obce_nazev, cpop, cor, aktivita, cas_odpovedi, dat_zmena",
+                + "cislo_orientacni, cislo_or_pismeno, obec_nazev, ulice_nazev, cast_obce_nazev, aktivita, cas_odpovedi, dat_zmena",
                 a.AdresniMistoKod, a.OkresKod, a.ObecKod, a.CastObceKod, a.UliceKod, a.Psc, a.StavebniObjektKod, a.TypCisDomKod, a.CisloDomovni,
-                a.CisloOrientacni, a.CisloOrientacniPismeno, a.ObecNazev, a.UliceNazev, a.CastObceNazev,
-                a.TypCisDomKod == 1 ? a.CisloDomovni : null, a.TypCisDomKod == 2 ? a.CisloDomovni : null, 1, DateTime.Now, DateTime.Now);
+                a.CisloOrientacni, a.CisloOrientacniPismeno, a.ObecNazev, a.UliceNazev, a.CastObceNazev, 1, DateTime.Now, DateTime.Now);
             return true;
         }
 
