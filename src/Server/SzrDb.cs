@@ -9,12 +9,13 @@ namespace Telvovio.SzrRuian.Server
     /// </summary>
     internal static class SzrDb
     {
+        static readonly string schema = new StreamReader(typeof(SzrDb).Assembly.GetManifestResourceStream("schema.sql")).ReadToEnd();
+
         static T Spust<T>(string sql, object[] hodnoty, Func<SqliteCommand, T> akce)
         {
             using var spojeni = new SqliteConnection("Data Source=" + (Environment.GetEnvironmentVariable("SZRRUIAN_DB") ?? "szrruian.db"));
             spojeni.Open();
-            using var schema = new StreamReader(typeof(SzrDb).Assembly.GetManifestResourceStream("schema.sql"));
-            new SqliteCommand(schema.ReadToEnd(), spojeni).ExecuteNonQuery();
+            new SqliteCommand(schema, spojeni).ExecuteNonQuery();
             var prikaz = new SqliteCommand(sql, spojeni);
             for (int i = 0; i < hodnoty.Length; i++)
             {
